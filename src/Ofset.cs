@@ -21,6 +21,7 @@ namespace PathOperations
 
             foreach (PathFigure F in (Clone.Data as PathGeometry).Figures)
             {
+                Start = F.StartPoint;
                 foreach (PathSegment S in F.Segments)
                 {
                     if(S is PolyLineSegment)

@@ -22,11 +22,17 @@ namespace PathOperations
             foreach (PathFigure F in (Clone.Data as PathGeometry).Figures)
             {
                 Start = F.StartPoint;
+                // A closed figure ends with an edge back to its start, so that edge is offset too.
+                if (F.IsClosed)
+                    F.Segments.Add(new LineSegment(F.StartPoint, true));
                 foreach (PathSegment S in F.Segments)
                 {
                     if(S is PolyLineSegment)
                     foreach(Point SS in (S as PolyLineSegment).Points)
                     {
+                        // A point that repeats the previous one has no direction, so it gives no piece.
+                        if (SS == Start)
+                            continue;
 
                         Vector PerpendicularVector = new Vector(SS.X-Start.X, SS.Y-Start.Y);
                         // Negating before the rotation flips the offset to the other side of the
@@ -35,8 +41,6 @@ namespace PathOperations
                             PerpendicularVector.Negate();
 
                         PerpendicularVector = global::PathOperations.Ofset.PerpendicularVector(PerpendicularVector);
-                        // If a point repeats the previous one, the vector is zero and Normalize
-                        // gives NaN coordinates, so that piece becomes a line of NaN points.
                         PerpendicularVector.Normalize();
 
                         PerpendicularVector*=(Ofset);
@@ -61,6 +65,8 @@ namespace PathOperations
 
                     if (S is LineSegment)
                     {
+                        if ((S as LineSegment).Point == Start)
+                            continue;
                         Vector PerpendicularVector = new Vector((S as LineSegment).Point.X-Start.X, (S as LineSegment).Point.Y-Start.Y);
                         if (Direction)
                             PerpendicularVector.Negate();
